@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class mainmenu : MonoBehaviour {
+
+	public static int currentlevel;
+	public static int totalEnemy_;
+}
