@@ -35,8 +35,7 @@ public static int maakiAnkh;
 
         AdsManager.Instance.HideBanner();
         instance = this;
-        // -1 is SleepTimeout.NeverSleep, which keeps the screen on during play.
-        Screen.sleepTimeout = -1;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
         // Time.timeScale carries over between scene loads, and win, fail and pause leave it at 0,
         // so it is set back to 1 here.
         Time.timeScale = 1;
